@@ -77,8 +77,8 @@ namespace 超簡易ラーメンタイマー
         /// </summary>
         public void SetTop(bool tCheck) {
             topCheck = tCheck;
-            // Applies at once. The designer default of TopMost = true is replaced by the loaded or
-            // chosen value only when this is called.
+            // Applies at once. LoadXML calls it too, so a saved value replaces the designer default
+            // of TopMost = true at start.
             this.TopMost = topCheck;
         }
 
@@ -113,16 +113,16 @@ namespace 超簡易ラーメンタイマー
 
             try {
                 XmlSerializer serializer2 = new XmlSerializer(typeof(SaveClass));
-                FileStream fileStream2 = new FileStream(str, FileMode.Open);
-
-                SaveClass deSaObj = (SaveClass)serializer2.Deserialize(fileStream2);
-                fileStream2.Close();
+                SaveClass deSaObj;
+                using(FileStream fileStream2 = new FileStream(str, FileMode.Open)) {
+                    deSaObj = (SaveClass)serializer2.Deserialize(fileStream2);
+                }
 
                 time = deSaObj.time;
                 hour = deSaObj.hour;
                 minute = deSaObj.minute;
                 second = deSaObj.second;
-                topCheck = deSaObj.topCheck;
+                SetTop(deSaObj.topCheck);
                 alarmCheck = deSaObj.alarmCheck;
                 alarmName = deSaObj.alarmName;
                 

@@ -89,10 +89,10 @@ namespace 超簡易ラーメンタイマー
 
             try {
                 XmlSerializer serializer2 = new XmlSerializer(typeof(SaveClass));
-                FileStream fileStream2 = new FileStream(str, FileMode.Open);
-
-                SaveClass deSaObj = (SaveClass)serializer2.Deserialize(fileStream2);
-                fileStream2.Close();
+                SaveClass deSaObj;
+                using(FileStream fileStream2 = new FileStream(str, FileMode.Open)) {
+                    deSaObj = (SaveClass)serializer2.Deserialize(fileStream2);
+                }
 
                 // 変な値が混ざっていた場合は例外処理
                 // 数値の大小比較が上手くDebug時点で取れなそうだったのでこのような処理にしました。
