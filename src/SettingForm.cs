@@ -88,10 +88,10 @@ namespace 超簡易ラーメンタイマー
             string str = GetPath();    // ファイルパスを取得
 
             try {
-                XmlSerializer serializer2 = new XmlSerializer(typeof(SaveClass));
+                XmlSerializer serializer = new XmlSerializer(typeof(SaveClass));
                 SaveClass deSaObj;
-                using(FileStream fileStream2 = new FileStream(str, FileMode.Open)) {
-                    deSaObj = (SaveClass)serializer2.Deserialize(fileStream2);
+                using(FileStream fileStream = new FileStream(str, FileMode.Open)) {
+                    deSaObj = (SaveClass)serializer.Deserialize(fileStream);
                 }
 
                 // 変な値が混ざっていた場合は例外処理
