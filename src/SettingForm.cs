@@ -50,8 +50,7 @@ namespace 超簡易ラーメンタイマー
         /// </summary>
         public string GetPath() {
             // ファイルのパスは実行ディレクトリ直下のsetting.xml
-            string str = System.IO.Path.Combine(Application.StartupPath, "setting.xml");
-            return str;
+            return System.IO.Path.Combine(Application.StartupPath, "setting.xml");
         }
 
         /// <summary>
